@@ -2,6 +2,7 @@ using ShouldMethodAssertion.DataAnnotations;
 using ShouldMethodAssertion.ShouldMethodDefinitions.Utils;
 
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 
 namespace ShouldMethodAssertion.ShouldMethodDefinitions;
@@ -36,5 +37,10 @@ public partial struct DictionaryShouldBeEmpty<TKey, TValue>
         // Any stops at the first entry, so a non-empty dictionary is never fully enumerated.
         if (!Actual.Any())
             throw AssertExceptionUtil.Create($"{ActualExpression.OneLine} is empty.");
+    }
+
+    [EditorBrowsable(EditorBrowsableState.Never)]
+    public partial struct __ParameterExpressions
+    {
     }
 }

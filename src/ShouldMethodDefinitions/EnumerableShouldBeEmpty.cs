@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using ShouldMethodAssertion.DataAnnotations;
 using ShouldMethodAssertion.ShouldMethodDefinitions.Utils;
@@ -43,5 +44,10 @@ public readonly partial struct EnumerableShouldBeEmpty<T>
         Actual = actual;
         ActualExpression = actualExpression;
         ParamExpressions = parameterExpressions;
+    }
+
+    [EditorBrowsable(EditorBrowsableState.Never)]
+    public partial struct __ParameterExpressions
+    {
     }
 }

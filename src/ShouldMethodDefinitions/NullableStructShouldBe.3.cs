@@ -21,7 +21,7 @@ namespace ShouldMethodAssertion.ShouldMethodDefinitions
         /// </summary>
         private __ParameterExpressions ParamExpressions { get; }
 
-        public NullableStructShouldBe(System.Nullable<T> actual, ValueExpression actualExpression, __ParameterExpressions parameterExpressions)
+        public NullableStructShouldBe(System.Nullable<T> actual, ValueExpression actualExpression, in __ParameterExpressions parameterExpressions = default)
         {
             Actual = actual;
             ActualExpression = actualExpression;

@@ -14,11 +14,16 @@ namespace ShouldMethodAssertion.ShouldMethodDefinitions
         /// <summary>
         /// Stores each argument as given; ActualExpression is the text quoted in failure messages.
         /// </summary>
-        public ObjectShouldBeNull(object actual, global::ShouldMethodAssertion.ShouldMethodDefinitions.Utils.ValueExpression actualExpression, __ParameterExpressions parameterExpressions)
+        public ObjectShouldBeNull(object actual, global::ShouldMethodAssertion.ShouldMethodDefinitions.Utils.ValueExpression actualExpression, in __ParameterExpressions parameterExpressions = default)
         {
             Actual = actual;
             ActualExpression = actualExpression;
             ParamExpressions = parameterExpressions;
+        }
+
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        public partial struct __ParameterExpressions
+        {
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using ShouldMethodAssertion.DataAnnotations;
 using ShouldMethodAssertion.ShouldMethodDefinitions;
@@ -21,4 +22,26 @@ public readonly ref partial struct ShouldReadOnlySpan<T>
         Actual = actual;
         ActualExpression = actualExpression;
     }
+
+    public void Equal(
+        ReadOnlySpan<T> expected,
+        IEqualityComparer<T> comparer = null,
+        [CallerArgumentExpression("expected")] string expectedCallerArgumentExpression = null,
+        [CallerArgumentExpression("comparer")] string comparerCallerArgumentExpression = null) =>
+        new ReadOnlySpanShouldEqual<T>(Actual, ActualExpression ?? "Actual", new()
+            {
+                expected = expectedCallerArgumentExpression, comparer = comparerCallerArgumentExpression
+            }).
+            ShouldEqual(expected, comparer);
+
+    public void NotEqual(
+        ReadOnlySpan<T> expected,
+        IEqualityComparer<T> comparer = null,
+        [CallerArgumentExpression("expected")] string expectedCallerArgumentExpression = null,
+        [CallerArgumentExpression("comparer")] string comparerCallerArgumentExpression = null) =>
+        new ReadOnlySpanShouldEqual<T>(Actual, ActualExpression ?? "Actual", new()
+            {
+                expected = expectedCallerArgumentExpression, comparer = comparerCallerArgumentExpression
+            }).
+            ShouldNotEqual(expected, comparer);
 }
