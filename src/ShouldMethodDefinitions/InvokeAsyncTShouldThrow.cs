@@ -27,11 +27,8 @@ public partial struct InvokeAsyncTShouldThrow<TResult>
         where TException : Exception =>
         (TException)await ShouldThrowAsync(typeof(TException), includeDerivedType, aggregateExceptionHandling).ConfigureAwait(false);
 
-    public async Task<Exception> ShouldThrowAsync(Type expectedExceptionType, bool includeDerivedType = false, AggregateExceptionHandling aggregateExceptionHandling = AggregateExceptionHandling.None)
-    {
-        var actual = Actual;
-        return ExceptionMatcher.Match(await ExceptionMatcher.CatchAsync(() => actual()).ConfigureAwait(false), expectedExceptionType, includeDerivedType, aggregateExceptionHandling, ActualExpression);
-    }
+    public async Task<Exception> ShouldThrowAsync(Type expectedExceptionType, bool includeDerivedType = false, AggregateExceptionHandling aggregateExceptionHandling = AggregateExceptionHandling.None) =>
+        ExceptionMatcher.Match(await ExceptionMatcher.CatchAsync(new Func<Task>(Actual)).ConfigureAwait(false), expectedExceptionType, includeDerivedType, aggregateExceptionHandling, ActualExpression);
 
     /// <summary>
     /// Returns the awaited result.
