@@ -47,7 +47,7 @@ public readonly struct ShouldString
     /// <param name="comparer">The comparer to be used for equality comparison.</param>
     /// <paramref name="expected"/>
     /// <paramref name="comparer"/>
-    /// <exception cref="global::ShouldMethodAssertion.AssertException">
+    /// <exception cref="global::Xunit.Sdk.ShouldMethodAssertionException">
     /// If <see cref="Actual"/> does not equals to <paramref name="expected"/>.
     /// </exception>
     public void Be(string expected, global::System.Collections.Generic.IEqualityComparer<string>? comparer = null, [global::System.Runtime.CompilerServices.CallerArgumentExpressionAttribute("expected")] string expectedCallerArgumentExpression = null, [global::System.Runtime.CompilerServices.CallerArgumentExpressionAttribute("comparer")] string comparerCallerArgumentExpression = null)
@@ -65,7 +65,7 @@ public readonly struct ShouldString
     /// <param name="comparer">The comparer to be used for equality comparison.</param>
     /// <paramref name="expected"/>
     /// <paramref name="comparer"/>
-    /// <exception cref="global::ShouldMethodAssertion.AssertException">
+    /// <exception cref="global::Xunit.Sdk.ShouldMethodAssertionException">
     /// If <see cref="Actual"/> equals to <paramref name="expected"/>.
     /// </exception>
     public void NotBe(string expected, global::System.Collections.Generic.IEqualityComparer<string>? comparer = null, [global::System.Runtime.CompilerServices.CallerArgumentExpressionAttribute("expected")] string expectedCallerArgumentExpression = null, [global::System.Runtime.CompilerServices.CallerArgumentExpressionAttribute("comparer")] string comparerCallerArgumentExpression = null)
@@ -83,7 +83,7 @@ public readonly struct ShouldString
     /// <param name="comparer">The comparer to be used for equality comparison.</param>
     /// <paramref name="expectedList"/>
     /// <paramref name="comparer"/>
-    /// <exception cref="global::ShouldMethodAssertion.AssertException">
+    /// <exception cref="global::Xunit.Sdk.ShouldMethodAssertionException">
     /// If <see cref="Actual"/> is not one of <paramref name="expectedList"/>.
     /// </exception>
     public void BeOneOf<T>(global::System.ReadOnlySpan<T> expectedList, global::System.Collections.Generic.IEqualityComparer<T>? comparer = null, [global::System.Runtime.CompilerServices.CallerArgumentExpressionAttribute("expectedList")] string expectedListCallerArgumentExpression = null, [global::System.Runtime.CompilerServices.CallerArgumentExpressionAttribute("comparer")] string comparerCallerArgumentExpression = null)
@@ -103,7 +103,7 @@ public readonly struct ShouldString
     /// <param name="comparer">The comparer to be used for equality comparison.</param>
     /// <paramref name="expectedList"/>
     /// <paramref name="comparer"/>
-    /// <exception cref="global::ShouldMethodAssertion.AssertException">
+    /// <exception cref="global::Xunit.Sdk.ShouldMethodAssertionException">
     /// If <see cref="Actual"/> is one of <paramref name="expectedList"/>.
     /// </exception>
     public void NotBeOneOf<T>(global::System.ReadOnlySpan<T> expectedList, global::System.Collections.Generic.IEqualityComparer<T>? comparer = null, [global::System.Runtime.CompilerServices.CallerArgumentExpressionAttribute("expectedList")] string expectedListCallerArgumentExpression = null, [global::System.Runtime.CompilerServices.CallerArgumentExpressionAttribute("comparer")] string comparerCallerArgumentExpression = null)
@@ -121,7 +121,7 @@ public readonly struct ShouldString
     /// </summary>
     /// <param name="expected">The value that reference of <see cref="Actual"/> are expected to be same as.</param>
     /// <paramref name="expected"/>
-    /// <exception cref="global::ShouldMethodAssertion.AssertException">
+    /// <exception cref="global::Xunit.Sdk.ShouldMethodAssertionException">
     /// If reference of <see cref="Actual"/> not same as reference of <paramref name="expected"/>.
     /// </exception>
     public void SameReferenceAs<T>(T expected, [global::System.Runtime.CompilerServices.CallerArgumentExpressionAttribute("expected")] string expectedCallerArgumentExpression = null) where T : class
@@ -139,7 +139,7 @@ public readonly struct ShouldString
     /// </summary>
     /// <param name="expected">The value that reference of <see cref="Actual"/> are expected not to be same as.</param>
     /// <paramref name="expected"/>
-    /// <exception cref="global::ShouldMethodAssertion.AssertException">
+    /// <exception cref="global::Xunit.Sdk.ShouldMethodAssertionException">
     /// If reference of <see cref="Actual"/> same as reference of <paramref name="expected"/>.
     /// </exception>
     public void NotSameReferenceAs<T>(T expected, [global::System.Runtime.CompilerServices.CallerArgumentExpressionAttribute("expected")] string expectedCallerArgumentExpression = null) where T : class
