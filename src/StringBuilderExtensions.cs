@@ -4,7 +4,7 @@ using System.Text;
 
 namespace ShouldMethodAssertion
 {
-	static class StringBuilderExntensions
+	static class StringBuilderExtensions
 	{
 		// As .NET Framework doesn't have this signature.
 
