@@ -34,7 +34,7 @@ namespace ShouldMethodAssertion.ShouldMethodDefinitions
                     return;
                 }
             }
-            throw AssertExceptionUtil.CreateBasicShouleBeFailMessage(Actual, ActualExpression, expected, ParamExpressions.expected);
+            throw AssertExceptionUtil.CreateBasicShouldBeFailMessage(Actual, ActualExpression, expected, ParamExpressions.expected);
         }
     }
 }

@@ -24,7 +24,7 @@ public partial struct ObjectShouldBe<T>
     public void ShouldBe(T expected, IEqualityComparer<T> comparer = null)
     {
         if (!IsEqual(expected, comparer))
-            throw AssertExceptionUtil.CreateBasicShouleBeFailMessage(Actual, ActualExpression, expected, ParamExpressions.expected);
+            throw AssertExceptionUtil.CreateBasicShouldBeFailMessage(Actual, ActualExpression, expected, ParamExpressions.expected);
     }
 
     public void ShouldNotBe(T expected, IEqualityComparer<T> comparer = null)

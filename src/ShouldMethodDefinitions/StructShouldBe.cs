@@ -25,7 +25,7 @@ public partial struct StructShouldBe<T>
     public void ShouldBe(T expected, IEqualityComparer<T> comparer = null)
     {
         if (!(comparer ?? EqualityComparer<T>.Default).Equals(Actual, expected))
-            throw AssertExceptionUtil.CreateBasicShouleBeFailMessage(Actual, ActualExpression, expected, ParamExpressions.expected);
+            throw AssertExceptionUtil.CreateBasicShouldBeFailMessage(Actual, ActualExpression, expected, ParamExpressions.expected);
     }
 
     public void ShouldNotBe(T expected, IEqualityComparer<T> comparer = null)

@@ -16,7 +16,7 @@ internal static class AssertExceptionUtil
     public static ShouldMethodAssertionException Create(string message, Exception innerException = null) =>
         new(message, innerException);
 
-    public static ShouldMethodAssertionException CreateBasicShouleBeFailMessage(object actual, ValueExpression actualExpression, object expected, ValueExpression expectedExpression) =>
+    public static ShouldMethodAssertionException CreateBasicShouldBeFailMessage(object actual, ValueExpression actualExpression, object expected, ValueExpression expectedExpression) =>
         CreateBasicFailMessage("be", actual, actualExpression, expected, expectedExpression);
 
     public static ShouldMethodAssertionException CreateBasicShouldNotBeFailMessage(object actual, ValueExpression actualExpression, object expected, ValueExpression expectedExpression) =>
