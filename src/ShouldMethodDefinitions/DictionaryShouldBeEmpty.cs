@@ -25,8 +25,8 @@ public partial struct DictionaryShouldBeEmpty<TKey, TValue>
     public void ShouldBeEmpty() {
         // The count is read without enumerating when the dictionary exposes one; otherwise it
         // stays null.
-        int? expectedCount = Polyfills.Polyfill.TryGetNonEnumeratedCount(Actual, out var count) ? count : null;
-        var (nonEmptyElements, hasMoreElements, actualCount) = SequenceHelper.GetHeadValues(new CommonEnumerator<KeyValuePair<TKey, TValue>>(Actual.GetEnumerator()), expectedCount);
+        int? knownCount = Polyfills.Polyfill.TryGetNonEnumeratedCount(Actual, out var count) ? count : null;
+        var (nonEmptyElements, hasMoreElements, actualCount) = SequenceHelper.GetHeadValues(new CommonEnumerator<KeyValuePair<TKey, TValue>>(Actual.GetEnumerator()), knownCount);
         // A null element list makes this comparison false, so it counts as empty and does not
         // throw.
         if (nonEmptyElements?.Count > 0)

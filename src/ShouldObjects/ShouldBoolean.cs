@@ -32,13 +32,13 @@ namespace ShouldMethodAssertion.ShouldObjects
 			var parameterExpressions = default(ObjectShouldBeDefault.__ParameterExpressions);
 			// The value is boxed to object because the default check works on object; for a bool
 			// the default is false.
-			new ObjectShouldBeDefault((object) Actual, ActualExpression ?? "Actual", in parameterExpressions).ShouldBeDefault();
+			new ObjectShouldBeDefault(Actual, ActualExpression ?? "Actual", in parameterExpressions).ShouldBeDefault();
 		}
 
 		public void NotBeDefault()
 		{
 			var parameterExpressions = default(ObjectShouldBeDefault.__ParameterExpressions);
-			new ObjectShouldBeDefault((object) Actual, ActualExpression ?? "Actual", in parameterExpressions).ShouldNotBeDefault();
+			new ObjectShouldBeDefault(Actual, ActualExpression ?? "Actual", in parameterExpressions).ShouldNotBeDefault();
 		}
 
 		public void Be(
